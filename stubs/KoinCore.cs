@@ -77,10 +77,6 @@ namespace Org.Koin.Core.Parameter
 		public DefinitionParameters (params Java.Lang.Object?[] values)
 			: base (Jvm.NewObject ("org/koin/core/parameter/DefinitionParameters", "([Ljava/lang/Object;)V", (object) values), JniHandleOwnership.TransferLocalRef) {}
 
-		public override JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
 		public virtual unsafe Java.Lang.Object? GetOrNull (IKClass? clazz)
 		{
 			JniArgumentValue* __a = stackalloc JniArgumentValue [1];
