@@ -45,8 +45,8 @@ namespace Org.Koin.Androidx.Viewmodel.Koin
 				global::Java.Interop.JniArgumentValue* __a = stackalloc global::Java.Interop.JniArgumentValue [2];
 				// obj is declared non-nullable, yet null still turns into a zero handle and
 				// reaches Java as null rather than failing here.
-				__a [0] = new global::Java.Interop.JniArgumentValue ((obj == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) obj).Handle);
-				__a [1] = new global::Java.Interop.JniArgumentValue ((viewModelParameters == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) viewModelParameters).Handle);
+				__a [0] = new global::Java.Interop.JniArgumentValue ((obj == null) ? global::System.IntPtr.Zero : obj.Handle);
+				__a [1] = new global::Java.Interop.JniArgumentValue ((viewModelParameters == null) ? global::System.IntPtr.Zero : viewModelParameters.Handle);
 				// Static call; the Koin instance travels as the first argument, not as a receiver.
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __a);
 				return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (__rm.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
@@ -68,7 +68,7 @@ namespace Org.Koin.Androidx.Viewmodel.Koin
 				// Six slots in JNI signature order. State, owner and parameters share one type, so
 				// swapping them compiles but passes the wrong Java objects.
 				global::Java.Interop.JniArgumentValue* __a = stackalloc global::Java.Interop.JniArgumentValue [6];
-				__a [0] = new global::Java.Interop.JniArgumentValue ((obj == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) obj).Handle);
+				__a [0] = new global::Java.Interop.JniArgumentValue ((obj == null) ? global::System.IntPtr.Zero : obj.Handle);
 				// Interface arguments are cast to Java.Lang.Object to reach their handle. An
 				// implementation not derived from it throws InvalidCastException before the call.
 				__a [1] = new global::Java.Interop.JniArgumentValue ((qualifier == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) qualifier).Handle);

@@ -98,7 +98,7 @@ namespace Org.Koin.Androidx.Viewmodel.Parameter
 
 				try {
 					global::Java.Interop.JniArgumentValue* __a = stackalloc global::Java.Interop.JniArgumentValue [1];
-					__a [0] = new global::Java.Interop.JniArgumentValue ((_constructor_marker == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) _constructor_marker).Handle);
+					__a [0] = new global::Java.Interop.JniArgumentValue ((_constructor_marker == null) ? global::System.IntPtr.Zero : _constructor_marker.Handle);
 
 					// First of two steps: gets the Java instance for this managed type before the
 					// Java constructor has run.

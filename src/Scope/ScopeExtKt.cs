@@ -60,8 +60,8 @@ namespace Org.Koin.Androidx.Viewmodel.Scope
 				// Two arguments on the stack: the scope first, then the lookup settings. A null
 				// argument becomes a zero handle, which Java sees as null.
 				global::Java.Interop.JniArgumentValue* __a = stackalloc global::Java.Interop.JniArgumentValue [2];
-				__a [0] = new global::Java.Interop.JniArgumentValue ((obj == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) obj).Handle);
-				__a [1] = new global::Java.Interop.JniArgumentValue ((viewModelParameters == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) viewModelParameters).Handle);
+				__a [0] = new global::Java.Interop.JniArgumentValue ((obj == null) ? global::System.IntPtr.Zero : obj.Handle);
+				__a [1] = new global::Java.Interop.JniArgumentValue ((viewModelParameters == null) ? global::System.IntPtr.Zero : viewModelParameters.Handle);
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __a);
 				// The Java type parameter is erased, so the view model comes back as a plain
 				// Java.Lang.Object; callers convert it with JavaCast.
@@ -85,7 +85,7 @@ namespace Org.Koin.Androidx.Viewmodel.Scope
 				// class, parameters. State, owner and parameters share one type, so the compiler
 				// cannot catch a swap.
 				global::Java.Interop.JniArgumentValue* __a = stackalloc global::Java.Interop.JniArgumentValue [6];
-				__a [0] = new global::Java.Interop.JniArgumentValue ((obj == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) obj).Handle);
+				__a [0] = new global::Java.Interop.JniArgumentValue ((obj == null) ? global::System.IntPtr.Zero : obj.Handle);
 				__a [1] = new global::Java.Interop.JniArgumentValue ((qualifier == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) qualifier).Handle);
 				// Interface types expose no Handle, so each argument is cast to Java.Lang.Object.
 				// An implementation not derived from it throws InvalidCastException here, before
